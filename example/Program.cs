@@ -46,17 +46,21 @@ public static class Program
     /// </summary>
     public static string Board(EluoSiFangKuaiGameCtrl ctrl)
     {
-        char[,] cells = new char[ctrl.MaxX, ctrl.MaxY];
+        bool[,] falling = new bool[ctrl.MaxX, ctrl.MaxY];
         EluoSiFangKuaiGameCtrlItem item = ctrl.EluoSiFangKuaiGameCtrlItemCs;
         if (item != null && !item.isStopDown)
         {
             foreach (Transform child in item.transform)
             {
+                if (child.name == "pivot")
+                {
+                    continue;
+                }
                 int col = (int)((child.position.x - ctrl.MinPosX.position.x) / ctrl.s_gap);
                 int row = (int)((child.position.y - ctrl.MinPosY.position.y) / ctrl.s_gap);
-                if (child.name != "pivot" && row < ctrl.MaxY)
+                if (row < ctrl.MaxY)
                 {
-                    cells[col, row] = '@';
+                    falling[col, row] = true;
                 }
             }
         }
@@ -65,7 +69,7 @@ public static class Program
         {
             for (int col = 0; col < ctrl.MaxX; col++)
             {
-                text.Append(ctrl.map[col, row] != null ? '#' : cells[col, row] == '@' ? '@' : '.');
+                text.Append(ctrl.map[col, row] != null ? '#' : falling[col, row] ? '@' : '.');
             }
             text.AppendLine();
         }
