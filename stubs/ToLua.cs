@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using System.Text;
 using KeraLua;
 
 namespace LuaInterface
@@ -60,7 +61,7 @@ end
 return wrap, class";
 
         static readonly Dictionary<IntPtr, LuaState> states = new Dictionary<IntPtr, LuaState>();
-        internal readonly Lua lua = new Lua();
+        internal readonly Lua lua = new Lua() { Encoding = Encoding.UTF8 };
         // Every delegate handed to native code stays referenced for the life of the state.
         readonly List<KeraLua.LuaFunction> callbacks = new List<KeraLua.LuaFunction>();
         readonly Dictionary<Type, int> metatables = new Dictionary<Type, int>();
@@ -113,12 +114,12 @@ return wrap, class";
         }
 
         /// <summary>
-        /// Throws LuaException with the message that a failed call left above top, after setting the
-        /// stack back to top.
+        /// Throws LuaException with the message that a failed call left above top, or the type of an
+        /// error object that is not a string, after setting the stack back to top.
         /// </summary>
         internal void ThrowOnError(int top)
         {
-            string message = this.lua.GetTop() > top ? this.lua.ToString(-1, false) : null;
+            string message = this.lua.GetTop() > top ? this.lua.ToString(-1, false) ?? "(error object is a " + this.lua.TypeName(this.lua.Type(-1)) + " value)" : null;
             this.lua.SetTop(top);
             if (message != null)
             {

@@ -81,6 +81,7 @@ public class LuaTests : GameTest
             { "ctrl.StartGame()", "no overload for method takes '0' arguments" },
             { "ctrl.nothing = 1", "field or property nothing does not exist" },
             { "ctrl:StartGame()", "boom" },
+            { "error('坏了')", "坏了" },
         };
         this.lua.DoString("ctrl.startFun = function() error('boom') end");
         for (int i = 0; i < mistakes.GetLength(0); i++)
@@ -90,6 +91,8 @@ public class LuaTests : GameTest
             Assert.Contains(mistakes[i, 1], e.Message);
         }
         this.lua.DoString("local ok, message = pcall(ctrl.SetPause, ctrl); assert(not ok and message:find('no overload'))");
+        this.lua.DoString("ctrl.startFun = function() error({}) end");
+        Assert.EndsWith("(error object is a table value)", Assert.Throws<LuaException>(() => this.lua.DoString("ctrl:StartGame()")).Message);
 
         this.lua.DoString("ctrl.startFun = nil; ctrl:SetDirction('left')");
         Assert.Equal("...@@.....", this.Row(19));
