@@ -197,11 +197,10 @@ public class EluoSiFangKuaiGameCtrl : MonoBehaviour
         // Direction input is ignored until a piece has been spawned.
         if (this.EluoSiFangKuaiGameCtrlItemCs != null)
         {
-            Vector3 pos = Vector3.zero;
             switch (dir)
             {
                 case "up":
-                    this.EluoSiFangKuaiGameCtrlItemCs.SetPosAndRotate(new Vector3(0, 0, 0), 90);
+                    this.EluoSiFangKuaiGameCtrlItemCs.SetPosAndRotate(Vector3.zero, 90);
                     break;
                 case "down":
                     this.EluoSiFangKuaiGameCtrlItemCs.SetSpeed();
@@ -215,7 +214,6 @@ public class EluoSiFangKuaiGameCtrl : MonoBehaviour
                 default:
                     break;
             }
-            ;
         }
     }
 
