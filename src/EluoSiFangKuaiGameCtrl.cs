@@ -127,9 +127,9 @@ public class EluoSiFangKuaiGameCtrl : MonoBehaviour
         }
 
         // 刚开始的时候销毁他，记得销毁
-        if (this.curShape != null) Destroy(this.curShape.gameObject);
+        if (this.curShape != null) Destroy(this.curShape);
 
-        if (this.nextShape != null) Destroy(this.nextShape.gameObject);
+        if (this.nextShape != null) Destroy(this.nextShape);
 
         this.nextShape = null;
         this.curShape = null;
@@ -169,7 +169,7 @@ public class EluoSiFangKuaiGameCtrl : MonoBehaviour
             this.curShape = this.nextShape;
         }
         // Input goes to the component on the most recent piece only.
-        this.EluoSiFangKuaiGameCtrlItemCs = this.curShape.gameObject.AddComponent<EluoSiFangKuaiGameCtrlItem>();
+        this.EluoSiFangKuaiGameCtrlItemCs = this.curShape.AddComponent<EluoSiFangKuaiGameCtrlItem>();
         // The value passed is speed minus a tenth of the level, so speed 1 at level 3 gives 0.7,
         // and at level 10 (MaxLevel) it reaches 0.
         this.EluoSiFangKuaiGameCtrlItemCs.InitData(this.speed - this.level / 10f, this.s_gap, this);
@@ -178,7 +178,7 @@ public class EluoSiFangKuaiGameCtrl : MonoBehaviour
         index = Random.Range(0, this.objsList.Count);
         var objNext = this.objsList[index];
         this.nextShape = Object.Instantiate(objNext);
-        this.nextShape.transform.SetParent(this.preview.transform);
+        this.nextShape.transform.SetParent(this.preview);
        
 
         this.nextShape.transform.localPosition = Vector3.zero;
@@ -228,7 +228,7 @@ public class EluoSiFangKuaiGameCtrl : MonoBehaviour
                 continue; // 跳过枢轴点
             }
             // 计算小方块的位置
-            Vector3 v = child.transform.position;
+            Vector3 v = child.position;
             // 判断情况1：小方块碰到左右边框
             if (v.x < this.MinPosX.position.x || v.x > this.MaxPosX.position.x || v.y < this.MinPosY.position.y)
             {
@@ -261,7 +261,7 @@ public class EluoSiFangKuaiGameCtrl : MonoBehaviour
                 continue; // 跳过中心点
             }
             // 计算当前小方块在地图中的网格坐标
-            Vector3 v = child.transform.position;
+            Vector3 v = child.position;
             int col = (int)((v.x - this.MinPosX.position.x) / this.s_gap);
             int row = (int)((v.y - this.MinPosY.position.y) / this.s_gap);
             // 保存到地图中

@@ -113,11 +113,6 @@ namespace UnityEngine
 
         public Transform transform { get; }
 
-        public GameObject gameObject
-        {
-            get { return this; }
-        }
-
         public T AddComponent<T>() where T : Component, new()
         {
             return this.Add(new T());
