@@ -385,8 +385,7 @@ public class EluoSiFangKuaiGameCtrl : MonoBehaviour
             // was built bottom-up, so each target slot below is already empty.
             for (int j = 0; j < this.map.GetLength(0); j++)
             {
-                var t = this.map[j, row];
-                if (t != null)
+                if (this.map[j, row] != null)
                 {
                     int downRow = this.GetDropRowCount(rowIndexList, row);
                     this.map[j, row - downRow] = this.map[j, row];
